@@ -200,7 +200,7 @@ namespace ThreeExam
                         userModel.ProblemTypeId = Convert.ToInt32(row["ProblemTypeId"].ToString());
                         testModel = new TiMuInfo(2);
                         testModel.ResID = row["Id"].ToString();
-                        tmp1 = row["Answers"].ToString().Replace("true", "").Replace("false", "").Replace(",", "").Replace("|", "");
+                        tmp1 = row["Answers"].ToString().Replace("true", "").Replace("false", "").Replace("|", "");
                         string []arr=tmp1.Split(new string[]{","},StringSplitOptions.RemoveEmptyEntries);
                         if (arr.Length != 2)
                         {
@@ -216,7 +216,7 @@ namespace ThreeExam
                         userModel.ProblemTypeId = Convert.ToInt32(row["ProblemTypeId"].ToString());
                         testModel = new TiMuInfo(20);
                         testModel.ResID = row["Id"].ToString();
-                        tmp1 = row["Answers"].ToString().Replace("true", "").Replace("false", "").Replace(",", "").Replace("|", "");
+                        tmp1 = row["Answers"].ToString().Replace("true", "").Replace("false", "").Replace("|", "");
                         string []arr1= tmp1.Split(new string[]{","},StringSplitOptions.RemoveEmptyEntries);
                         if (arr1.Length != 20)
                         {
@@ -287,7 +287,7 @@ namespace ThreeExam
                         Button.btnClick += new EventHandler(ExamButton_Click);
                         Button.IsAnswered = modelTmp[i].isAnswered[0];
                         this.p_QuestionCard.Controls.Add(Button);
-                        Button.Name = modelTmp[i].ResID.ToString() + "_a";
+                        Button.Name = modelTmp[i].ResID.ToString() + "_0";
                         k = k + 36;
                     }
                     problemCur = ex_curIndex1;
@@ -621,11 +621,12 @@ namespace ThreeExam
        
         /// <summary>
         /// Copies one input's value into the user's answer slot. The element id is "ResID_slot". An
-        /// empty value marks the slot unanswered.
+        /// empty value marks the slot unanswered. True/false options (radioA) are left to AddPic_Click.
         /// </summary>
         private void HandleHtmlRadioOrCheckBoxClick(object sender, EventArgs e)
         {
             HtmlElement node = (HtmlElement)sender;
+            if (node.Name.Contains("radioA")) return;
             string element = node.GetAttribute("value");
             string nodeName = node.Id;
             BtnCard btn = null;
@@ -745,8 +746,8 @@ namespace ThreeExam
             userModel.isAnswered[0] = true;
             btn.IsAnswered = true;
             string[] arrIds = (element.GetAttribute("value").ToString()).Split(new char[] { '_' });
-            // The state span is looked up by the first '_' part of the input's value plus "_a",
-            // the suffix true/false buttons use.
+            // The state span is looked up by the first '_' part of the input's value (the option)
+            // plus "_a", the suffix of the option marks.
             HtmlElement eleTemp = this.wb.Document.GetElementById("spanCheckState_" + arrIds[0] + "_a");
             string strTemp = eleTemp.OuterHtml;
             string strothers = strTemp.Substring(strTemp.IndexOf("color:") + "color:".Length);

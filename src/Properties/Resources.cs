@@ -368,6 +368,12 @@ namespace ThreeExam.Properties {
 			object @object = ResourceManager.GetObject("User_15X15", _resourceCulture);
 			return (Bitmap)@object;
 		}
+
+		internal static Bitmap QSThumbButton1234_Checkbox_Checked()
+		{
+			object @object = ResourceManager.GetObject("QSThumbButton1234_Checkbox_Checked", _resourceCulture);
+			return (Bitmap)@object;
+		}
 	}
 
 }

@@ -324,8 +324,8 @@ namespace ThreeExam
                     k = 0;
                     q = 0;
                     xh = 80;
-                    // Twenty buttons numbered from 81, all bound to the first multi-choice
-                    // question. The index i is the slot.
+                    // Twenty buttons per multi-choice question, numbered from 81: i/20 picks the
+                    // question and i%20 picks its slot.
                     for (int i = 0; i < modelTmp.Count * 20; i++)
                     {
                         if (i != 0 && i % 20 == 0)
@@ -337,9 +337,9 @@ namespace ThreeExam
                         Button = new BtnCard();
                         Button.Location = new Point(k, q);
                         Button.SetText = (xh + i + 1).ToString();
-                        Button.Tag = modelTmp[0].ResID.ToString();
-                        Button.Name = modelTmp[0].ResID.ToString() + "_" + i.ToString();
-                        Button.IsAnswered = modelTmp[0].isAnswered[i];
+                        Button.Tag = modelTmp[i / 20].ResID.ToString();
+                        Button.Name = modelTmp[i / 20].ResID.ToString() + "_" + (i % 20).ToString();
+                        Button.IsAnswered = modelTmp[i / 20].isAnswered[i % 20];
                         Button.btnClick += new EventHandler(ExamButton_Click);
                         this.p_QuestionCard.Controls.Add(Button);
                         k = k + 36;
@@ -556,12 +556,12 @@ namespace ThreeExam
             }
         }
         /// <summary>
-        /// A Cancel on the confirm dialog leaves the exam running. The timer is stopped before the
-        /// results open so a later tick cannot open them a second time.
+        /// A Cancel on the confirm dialog leaves the exam and its countdown running. The timer is
+        /// stopped before the results open so a later tick cannot open them a second time.
         /// </summary>
         private void pbViewResult_Click(object sender, EventArgs e)
         {
-            if(DialogResult.Cancel ==new ProgressFrm(1).ShowDialog()) return;
+            if(DialogResult.Cancel ==new ProgressFrm(1).ShowDialog()) { t.Enabled = true; return; }
             t.Enabled = false;
             new ExamRerultFrm(ExamDt).Show();
             this.Close();
@@ -994,6 +994,7 @@ namespace ThreeExam
             {
                 busi.InsertModel(model1);
             }
+            list[list.IndexOf(model)] = model1;
         }
 
         //记忆记录
@@ -1037,6 +1038,7 @@ namespace ThreeExam
                 return;
             }
             model1.MemoryStep += 1;
+            memList[memList.IndexOf(model)] = model1;
 
             BLL.JFT_Memory busi = new BLL.JFT_Memory();
             if (busi.Exists(resId))

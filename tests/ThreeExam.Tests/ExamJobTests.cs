@@ -56,6 +56,7 @@ namespace ThreeExam.Tests
         [Fact]
         public void TypeLabelsSwitchCardAndPageAndResumeWhereLeft()
         {
+            Sql("INSERT INTO JFT_Problem SELECT 63, ExamNumber, 392, 'Question 63', Answers, 5, '' FROM JFT_Problem WHERE Id = 61");
             Run(() =>
             {
                 ChoiceFrm frm = Open("btnPractice");
@@ -66,6 +67,7 @@ namespace ThreeExam.Tests
                 Assert.Equal("42", Page(frm));
                 Click(Find<Label>(frm, "gbQtDuoXuanTi"));
                 Assert.Equal("81", FirstCard(frm));
+                Assert.Equal("63_0", Card(frm, "101").Name);
                 Assert.Equal("61", Page(frm));
                 Click(Find<Label>(frm, "gbQtXuanZeTi"));
                 Assert.Equal("42", Page(frm));
@@ -141,6 +143,9 @@ namespace ThreeExam.Tests
                 Assert.Contains(Pic.CheckBox + ";", Doc(frm).GetElementById("spanCheckState_×_a").Style);
                 Assert.Equal("1|1|0", Sql("SELECT Totals || '|' || Wrongs || '|' || IfRight FROM JFT_Record WHERE ResId = 1 AND ExamId = 'E1'"));
                 Assert.Equal(1L, Sql("SELECT MemoryStep FROM JFT_Memory WHERE ResId = 1"));
+                Element(frm, "input", "value", "×").RaiseEvent("onclick");
+                Assert.Equal("2|2|0", Sql("SELECT Totals || '|' || Wrongs || '|' || IfRight FROM JFT_Record WHERE ResId = 1 AND ExamId = 'E1'"));
+                Assert.Equal(2L, Sql("SELECT MemoryStep FROM JFT_Memory WHERE ResId = 1"));
             });
         }
 
@@ -228,8 +233,10 @@ namespace ThreeExam.Tests
                 Common.TestTimeleft = 302;
                 Pump(() => Common.TestTimeleft <= 298, 8000);
                 Assert.Equal(1, warnings);
-                Answer<ProgressFrm>(DialogResult.OK);
+                Answer<ProgressFrm>(DialogResult.Cancel);
                 Common.TestTimeleft = 1;
+                Pump(() => Common.TestTimeleft <= 0);
+                Answer<ProgressFrm>(DialogResult.OK);
                 Pump(() => frm.IsDisposed);
                 Assert.Single(Application.OpenForms.OfType<ExamRerultFrm>());
             });

@@ -111,7 +111,7 @@ namespace ThreeExam
             // 
             this.gbQtPanDuanTi.BackColor = System.Drawing.Color.White;
             this.gbQtPanDuanTi.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily, 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.gbQtPanDuanTi.Image = ThreeExam.Properties.Resources.ImageResource20();
+            this.gbQtPanDuanTi.Image = ThreeExam.Properties.Resources.key_s1();
             this.gbQtPanDuanTi.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.gbQtPanDuanTi.Location = new System.Drawing.Point(1, 31);
             this.gbQtPanDuanTi.Name = "gbQtPanDuanTi";
@@ -122,7 +122,7 @@ namespace ThreeExam
             // 
             // btnPic
             // 
-            this.btnPic.Image = ThreeExam.Properties.Resources.ImageResource44();
+            this.btnPic.Image = ThreeExam.Properties.Resources.System();
             this.btnPic.Location = new System.Drawing.Point(180, 1);
             this.btnPic.Name = "btnPic";
             this.btnPic.Size = new System.Drawing.Size(26, 26);
@@ -205,7 +205,7 @@ namespace ThreeExam
             // pic_ProblemSyn
             // 
             this.pic_ProblemSyn.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pic_ProblemSyn.Image = ThreeExam.Properties.Resources.ImageResource31();
+            this.pic_ProblemSyn.Image = ThreeExam.Properties.Resources.print5();
             this.pic_ProblemSyn.Location = new System.Drawing.Point(151, 5);
             this.pic_ProblemSyn.Name = "pic_ProblemSyn";
             this.pic_ProblemSyn.Size = new System.Drawing.Size(70, 30);
@@ -218,7 +218,7 @@ namespace ThreeExam
             // PbXieTi
             // 
             this.PbXieTi.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.PbXieTi.Image = ThreeExam.Properties.Resources.ImageResource1();
+            this.PbXieTi.Image = ThreeExam.Properties.Resources.Add32X32_Blue();
             this.PbXieTi.Location = new System.Drawing.Point(5, 5);
             this.PbXieTi.Name = "PbXieTi";
             this.PbXieTi.Size = new System.Drawing.Size(70, 30);
@@ -231,7 +231,7 @@ namespace ThreeExam
             // pbRemove
             // 
             this.pbRemove.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pbRemove.Image = ThreeExam.Properties.Resources.ImageResource6();
+            this.pbRemove.Image = ThreeExam.Properties.Resources.button_4_normal();
             this.pbRemove.Location = new System.Drawing.Point(78, 5);
             this.pbRemove.Name = "pbRemove";
             this.pbRemove.Size = new System.Drawing.Size(70, 30);
@@ -244,7 +244,7 @@ namespace ThreeExam
             // 
             // pbNext
             // 
-            this.pbNext.Image = ThreeExam.Properties.Resources.ImageResource8();
+            this.pbNext.Image = ThreeExam.Properties.Resources.ConfigToData();
             this.pbNext.Location = new System.Drawing.Point(117, 9);
             this.pbNext.Name = "pbNext";
             this.pbNext.Size = new System.Drawing.Size(91, 30);
@@ -255,7 +255,7 @@ namespace ThreeExam
             // 
             // pbPrev
             // 
-            this.pbPrev.Image = ThreeExam.Properties.Resources.ImageResource26();
+            this.pbPrev.Image = ThreeExam.Properties.Resources.paper();
             this.pbPrev.Location = new System.Drawing.Point(27, 9);
             this.pbPrev.Name = "pbPrev";
             this.pbPrev.Size = new System.Drawing.Size(91, 30);
@@ -266,7 +266,7 @@ namespace ThreeExam
             // 
             // pTop
             // 
-            this.pTop.BackgroundImage = ThreeExam.Properties.Resources.ImageResource18();
+            this.pTop.BackgroundImage = ThreeExam.Properties.Resources.Image01();
             this.pTop.Controls.Add(this.pContork);
             this.pTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.pTop.Location = new System.Drawing.Point(0, 0);
@@ -277,7 +277,7 @@ namespace ThreeExam
             // pContork
             // 
             this.pContork.BackColor = System.Drawing.Color.Transparent;
-            this.pContork.BackgroundImage = ThreeExam.Properties.Resources.ImageResource43();
+            this.pContork.BackgroundImage = ThreeExam.Properties.Resources.system();
             this.pContork.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pContork.Controls.Add(this.pbStarRecord);
             this.pContork.Controls.Add(this.pbTaipin);
@@ -295,7 +295,7 @@ namespace ThreeExam
             // 
             this.pbStarRecord.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pbStarRecord.Cursor = System.Windows.Forms.Cursors.Default;
-            this.pbStarRecord.Image = ThreeExam.Properties.Resources.ImageResource19();
+            this.pbStarRecord.Image = ThreeExam.Properties.Resources.key();
             this.pbStarRecord.Location = new System.Drawing.Point(965, 5);
             this.pbStarRecord.Name = "pbStarRecord";
             this.pbStarRecord.Size = new System.Drawing.Size(59, 22);
@@ -308,7 +308,7 @@ namespace ThreeExam
             // 
             this.pbTaipin.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pbTaipin.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pbTaipin.Image = ThreeExam.Properties.Resources.ImageResource22();
+            this.pbTaipin.Image = ThreeExam.Properties.Resources.manage();
             this.pbTaipin.Location = new System.Drawing.Point(879, 5);
             this.pbTaipin.Name = "pbTaipin";
             this.pbTaipin.Size = new System.Drawing.Size(78, 22);
@@ -321,7 +321,7 @@ namespace ThreeExam
             // 
             this.pbDisplaySwitchPic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pbDisplaySwitchPic.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pbDisplaySwitchPic.Image = ThreeExam.Properties.Resources.ImageResource47();
+            this.pbDisplaySwitchPic.Image = ThreeExam.Properties.Resources.ToDataTable();
             this.pbDisplaySwitchPic.Location = new System.Drawing.Point(1068, 8);
             this.pbDisplaySwitchPic.Name = "pbDisplaySwitchPic";
             this.pbDisplaySwitchPic.Size = new System.Drawing.Size(66, 60);
@@ -420,7 +420,7 @@ namespace ThreeExam
             // pbBanner
             // 
             this.pbBanner.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pbBanner.Image = ThreeExam.Properties.Resources.ImageResource23();
+            this.pbBanner.Image = ThreeExam.Properties.Resources.menu_bg();
             this.pbBanner.Location = new System.Drawing.Point(691, 0);
             this.pbBanner.Name = "pbBanner";
             this.pbBanner.Size = new System.Drawing.Size(454, 79);

@@ -406,37 +406,37 @@ namespace ThreeExam
         {
             if (num == "1")
             {
-                pbPrev.Image = Properties.Resources.ImageResource26();
+                pbPrev.Image = Properties.Resources.paper();
                 pbPrev.Cursor = Cursors.Default;
-                pbNext.Image = Properties.Resources.ImageResource8();
+                pbNext.Image = Properties.Resources.ConfigToData();
                 pbNext.Cursor = Cursors.Hand;
             }
             else if (curPT == (int)ProblemType.MultChoice)
             {
-                pbPrev.Image = Properties.Resources.ImageResource3();
+                pbPrev.Image = Properties.Resources.amplification63();
                 pbPrev.Cursor = Cursors.Hand;
-                pbNext.Image = Properties.Resources.ImageResource27();
+                pbNext.Image = Properties.Resources.pop_icon();
                 pbNext.Cursor = Cursors.Default;
             }
             else if (num == ((BtnCard)p_QuestionCard.Controls[0]).SetText)
             {
-                pbPrev.Image = Properties.Resources.ImageResource3();
+                pbPrev.Image = Properties.Resources.amplification63();
                 pbPrev.Cursor = Cursors.Hand;
-                pbNext.Image = Properties.Resources.ImageResource8();
+                pbNext.Image = Properties.Resources.ConfigToData();
                 pbNext.Cursor = Cursors.Hand;
             }
             else if ((num == ((BtnCard)p_QuestionCard.Controls[p_QuestionCard.Controls.Count - 1]).SetText && curPT == (int)ProblemType.PanDuan) ||
                 (num == ((BtnCard)p_QuestionCard.Controls[p_QuestionCard.Controls.Count - 2]).SetText && curPT == (int)ProblemType.Choice))
             {
-                pbPrev.Image = Properties.Resources.ImageResource5();
+                pbPrev.Image = Properties.Resources.bitmap();
                 pbPrev.Cursor = Cursors.Hand;
-                pbNext.Image = Properties.Resources.ImageResource34();
+                pbNext.Image = Properties.Resources.revise();
                 pbNext.Cursor = Cursors.Hand;
             }
             else
             {
-                pbPrev.Image = Properties.Resources.ImageResource5();
-                pbNext.Image = Properties.Resources.ImageResource8();
+                pbPrev.Image = Properties.Resources.bitmap();
+                pbNext.Image = Properties.Resources.ConfigToData();
                 pbPrev.Cursor = Cursors.Hand;
                 pbNext.Cursor = Cursors.Hand;
             }
@@ -454,12 +454,12 @@ namespace ThreeExam
                     if (ret.IsAnswered)
                     {
                         ret.SetImage = model.pos[Convert.ToInt32(arrIds[1])] == 0 ?
-                           Properties.Resources.QSThumbButton1234_Checkbox_Checked() : Properties.Resources.ImageResource41();
+                           Properties.Resources.QSThumbButton1234_Checkbox_Checked() : Properties.Resources.settings();
                     }
                     else
                     {
                         ret.SetImage = model.pos[Convert.ToInt32(arrIds[1])] == 0 ?
-                           Properties.Resources.ImageResource2() : Properties.Resources.ImageResource40();
+                           Properties.Resources.amplification122() : Properties.Resources.set1();
                     }
                   
                 }
@@ -468,12 +468,12 @@ namespace ThreeExam
                     if (button.IsAnswered)
                     {
                         button.SetImage = model.pos[Convert.ToInt32(arrIds[1])] == 0 ?
-                            Properties.Resources.QSThumbButton1234_Checkbox_Checked() : Properties.Resources.ImageResource41();
+                            Properties.Resources.QSThumbButton1234_Checkbox_Checked() : Properties.Resources.settings();
                     }
                     else
                     {
                         button.SetImage = model.pos[Convert.ToInt32(arrIds[1])] == 0 ?
-                            Properties.Resources.ImageResource42() : Properties.Resources.ImageResource40();
+                            Properties.Resources.Switcher2() : Properties.Resources.set1();
                     }
                        
                 }
@@ -543,7 +543,7 @@ namespace ThreeExam
                 btnPic.BringToFront();
                 btnPic.Location = new Point(0, 51);
                 btnPic.Tag = false;
-                btnPic.Image = Properties.Resources.ImageResource44();
+                btnPic.Image = Properties.Resources.System();
             }
             else
             {
@@ -552,7 +552,7 @@ namespace ThreeExam
                 btnPic.BringToFront();
                 btnPic.Location = new Point(172, 1);
                 btnPic.Tag = true;
-                btnPic.Image = Properties.Resources.ImageResource30();
+                btnPic.Image = Properties.Resources.print2();
             }
         }
         /// <summary>
@@ -659,7 +659,7 @@ namespace ThreeExam
                 if (!isClicked)
                 {
                     element1.Style = element1.Style.Replace(strothers, Pic.CheckBox_Checked);
-                    btn.SetImage = Properties.Resources.ImageResource2();
+                    btn.SetImage = Properties.Resources.amplification122();
                     
                     return;
                 }
@@ -671,11 +671,11 @@ namespace ThreeExam
                 if (!isClicked)
                 {
                     element1.Style = element1.Style.Replace(strothers, Pic.Radio_Checked);
-                    btn.SetImage = Properties.Resources.ImageResource40();
+                    btn.SetImage = Properties.Resources.set1();
                     return;
                 }
                 element1.Style = element1.Style.Replace(strothers, Pic.Radio);
-                btn.SetImage = Properties.Resources.ImageResource41();
+                btn.SetImage = Properties.Resources.settings();
             }
         }
 
@@ -694,20 +694,20 @@ namespace ThreeExam
             if (strothers == Pic.CheckBox_Checked)
             {
                 element.Style = element.Style.Replace(strothers, Pic.Radio_Checked);
-                img = Properties.Resources.ImageResource40();
+                img = Properties.Resources.set1();
                 isRadio = true;
             }
             else if (strothers == Pic.Radio_Checked)
             {
                 isRadio = false;
                 element.Style = element.Style.Replace(strothers, Pic.CheckBox_Checked);
-                img = Properties.Resources.ImageResource2();
+                img = Properties.Resources.amplification122();
             }
             else if (strothers == Pic.CheckBox)
             {
                 isRadio = true;
                 element.Style = element.Style.Replace(strothers, Pic.Radio);
-                img = Properties.Resources.ImageResource41();
+                img = Properties.Resources.settings();
             }
             else if (strothers == Pic.Radio)
             {
@@ -760,7 +760,7 @@ namespace ThreeExam
             else
             {
                 eleTemp.Style = eleTemp.Style.Replace(strothers, Pic.Radio);
-                btn.SetImage = Properties.Resources.ImageResource41();
+                btn.SetImage = Properties.Resources.settings();
             }
             if (Common.Practice)//非考试状态，记录题目的做答状况
             {
@@ -1089,12 +1089,12 @@ namespace ThreeExam
         }
         private void diaplaySwitchPic_MouseDown(object sender, MouseEventArgs e)
         {
-            pbDisplaySwitchPic.Image = Properties.Resources.ImageResource48();
+            pbDisplaySwitchPic.Image = Properties.Resources.ToSystemSet();
         }
 
         private void diaplaySwitchPic_MouseUp(object sender, MouseEventArgs e)
         {
-            pbDisplaySwitchPic.Image = Properties.Resources.ImageResource47();
+            pbDisplaySwitchPic.Image = Properties.Resources.ToDataTable();
         }
         #endregion
         #region 对题型一的显示处理

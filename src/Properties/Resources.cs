@@ -48,145 +48,145 @@ namespace ThreeExam.Properties {
 			}
 		}
 
-		internal static Bitmap ImageResource1()
+		internal static Bitmap Add32X32_Blue()
 		{
 			object @object = ResourceManager.GetObject("Add32X32_Blue", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource2()
+		internal static Bitmap amplification122()
 		{
 			object @object = ResourceManager.GetObject("amplification122", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource3()
+		internal static Bitmap amplification63()
 		{
 			object @object = ResourceManager.GetObject("amplification63", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource4()
+		internal static Bitmap bg_btn_Big_1()
 		{
 			object @object = ResourceManager.GetObject("bg_btn_Big_1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource5()
+		internal static Bitmap bitmap()
 		{
 			object @object = ResourceManager.GetObject("bitmap", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource6()
+		internal static Bitmap button_4_normal()
 		{
 			object @object = ResourceManager.GetObject("button_4_normal", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource7()
+		internal static Bitmap closeFrm()
 		{
 			object @object = ResourceManager.GetObject("closeFrm", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource8()
+		internal static Bitmap ConfigToData()
 		{
 			object @object = ResourceManager.GetObject("ConfigToData", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource9()
+		internal static Bitmap ddfk()
 		{
 			object @object = ResourceManager.GetObject("ddfk", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource10()
+		internal static Bitmap delete4()
 		{
 			object @object = ResourceManager.GetObject("delete4", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource11()
+		internal static Bitmap down()
 		{
 			object @object = ResourceManager.GetObject("down", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource12()
+		internal static Bitmap editExam_76()
 		{
 			object @object = ResourceManager.GetObject("editExam_76", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource13()
+		internal static Bitmap editor24X24()
 		{
 			object @object = ResourceManager.GetObject("editor24X24", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource14()
+		internal static Bitmap exit()
 		{
 			object @object = ResourceManager.GetObject("exit", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource15()
+		internal static Bitmap exit1()
 		{
 			object @object = ResourceManager.GetObject("exit1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource16()
+		internal static Bitmap icon()
 		{
 			object @object = ResourceManager.GetObject("icon", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource17()
+		internal static Bitmap icon_detail()
 		{
 			object @object = ResourceManager.GetObject("icon_detail", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource18()
+		internal static Bitmap Image01()
 		{
 			object @object = ResourceManager.GetObject("Image01", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource19()
+		internal static Bitmap key()
 		{
 			object @object = ResourceManager.GetObject("key", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource20()
+		internal static Bitmap key_s1()
 		{
 			object @object = ResourceManager.GetObject("key_s1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource21()
+		internal static Bitmap left()
 		{
 			object @object = ResourceManager.GetObject("left", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource22()
+		internal static Bitmap manage()
 		{
 			object @object = ResourceManager.GetObject("manage", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource23()
+		internal static Bitmap menu_bg()
 		{
 			object @object = ResourceManager.GetObject("menu_bg", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource24()
+		internal static Bitmap move()
 		{
 			object @object = ResourceManager.GetObject("move", _resourceCulture);
 			return (Bitmap)@object;
@@ -201,169 +201,169 @@ namespace ThreeExam.Properties {
 			}
 		}
 
-		internal static Bitmap ImageResource25()
+		internal static Bitmap p1()
 		{
 			object @object = ResourceManager.GetObject("p1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource26()
+		internal static Bitmap paper()
 		{
 			object @object = ResourceManager.GetObject("paper", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource27()
+		internal static Bitmap pop_icon()
 		{
 			object @object = ResourceManager.GetObject("pop_icon", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource28()
+		internal static Bitmap print()
 		{
 			object @object = ResourceManager.GetObject("print", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource29()
+		internal static Bitmap print1()
 		{
 			object @object = ResourceManager.GetObject("print1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource30()
+		internal static Bitmap print2()
 		{
 			object @object = ResourceManager.GetObject("print2", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource31()
+		internal static Bitmap print5()
 		{
 			object @object = ResourceManager.GetObject("print5", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource32()
+		internal static Bitmap recycle()
 		{
 			object @object = ResourceManager.GetObject("recycle", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource33()
+		internal static Bitmap regio_cbogovernment_b()
 		{
 			object @object = ResourceManager.GetObject("regio_cbogovernment_b", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource34()
+		internal static Bitmap revise()
 		{
 			object @object = ResourceManager.GetObject("revise", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource35()
+		internal static Bitmap right()
 		{
 			object @object = ResourceManager.GetObject("right", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource36()
+		internal static Bitmap save()
 		{
 			object @object = ResourceManager.GetObject("save", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource37()
+		internal static Bitmap save1()
 		{
 			object @object = ResourceManager.GetObject("save1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource38()
+		internal static Bitmap searchExam_76()
 		{
 			object @object = ResourceManager.GetObject("searchExam_76", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource39()
+		internal static Bitmap server()
 		{
 			object @object = ResourceManager.GetObject("server", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource40()
+		internal static Bitmap set1()
 		{
 			object @object = ResourceManager.GetObject("set1", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource41()
+		internal static Bitmap settings()
 		{
 			object @object = ResourceManager.GetObject("settings", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource42()
+		internal static Bitmap Switcher2()
 		{
 			object @object = ResourceManager.GetObject("Switcher2", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource43()
+		internal static Bitmap system()
 		{
 			object @object = ResourceManager.GetObject("system", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource44()
+		internal static Bitmap System()
 		{
 			object @object = ResourceManager.GetObject("System", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource45()
+		internal static Bitmap Table()
 		{
 			object @object = ResourceManager.GetObject("Table", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource46()
+		internal static Bitmap test()
 		{
 			object @object = ResourceManager.GetObject("test", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource47()
+		internal static Bitmap ToDataTable()
 		{
 			object @object = ResourceManager.GetObject("ToDataTable", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource48()
+		internal static Bitmap ToSystemSet()
 		{
 			object @object = ResourceManager.GetObject("ToSystemSet", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource49()
+		internal static Bitmap ToTalk()
 		{
 			object @object = ResourceManager.GetObject("ToTalk", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource50()
+		internal static Bitmap url()
 		{
 			object @object = ResourceManager.GetObject("url", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource51()
+		internal static Bitmap user()
 		{
 			object @object = ResourceManager.GetObject("user", _resourceCulture);
 			return (Bitmap)@object;
 		}
 
-		internal static Bitmap ImageResource52()
+		internal static Bitmap User_15X15()
 		{
 			object @object = ResourceManager.GetObject("User_15X15", _resourceCulture);
 			return (Bitmap)@object;

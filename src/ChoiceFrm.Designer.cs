@@ -251,7 +251,7 @@ namespace ThreeExam
             this.pbNext.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pbNext.TabIndex = 0;
             this.pbNext.TabStop = false;
-            this.pbNext.Click += new System.EventHandler(this.pbPrevQuestion_Click);
+            this.pbNext.Click += new System.EventHandler(this.pbNextQuestion_Click);
             // 
             // pbPrev
             // 
@@ -262,7 +262,7 @@ namespace ThreeExam
             this.pbPrev.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pbPrev.TabIndex = 0;
             this.pbPrev.TabStop = false;
-            this.pbPrev.Click += new System.EventHandler(this.pbNextQuestion_Click);
+            this.pbPrev.Click += new System.EventHandler(this.pbPrevQuestion_Click);
             // 
             // pTop
             // 

@@ -792,10 +792,9 @@ namespace ThreeExam
 
         #region 上下翻题
         /// <summary>
-        /// Steps back one question. The designer binds this to pbPrev. Inputs are saved before the
-        /// position changes.
+        /// Steps back one question. Inputs are saved before the position changes.
         /// </summary>
-        private void pbNextQuestion_Click(object sender, EventArgs e)
+        private void pbPrevQuestion_Click(object sender, EventArgs e)
         {
             foreach (HtmlElement node in wb.Document.GetElementsByTagName("input"))
             {
@@ -844,7 +843,7 @@ namespace ThreeExam
             SelectHtmlByResid(btn.Tag.ToString(), btn.SetText);
         }
         //下一题
-        private void pbPrevQuestion_Click(object sender, EventArgs e)
+        private void pbNextQuestion_Click(object sender, EventArgs e)
         {
             foreach (HtmlElement node in wb.Document.GetElementsByTagName("input"))
             {

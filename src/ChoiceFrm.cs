@@ -39,8 +39,7 @@ namespace ThreeExam
         private int ex_curIndex2 = 41;//题型2        
         private int ex_curIndex3 = 81;//题型3        
         /// <summary>
-        /// Current question type id: 1, 391 or 392, the same values used by the switch statements
-        /// below.
+        /// Current question type id, one of the ProblemType values.
         /// </summary>
         private int curPT = 1;//题型       
         private string ExamNumber = "";
@@ -518,10 +517,10 @@ namespace ThreeExam
             {
                 // Single-choice pairs always open on the odd (first) number, e.g. clicking 44
                 // shows 43.
-                case 391: if (problemCur % 2 == 0) problemCur--; break;
+                case (int)ProblemType.Choice: if (problemCur % 2 == 0) problemCur--; break;
                 // Multi-choice clicks reset the position to 81 and return without reloading the
                 // page.
-                case 392: problemCur = 81; return;
+                case (int)ProblemType.MultChoice: problemCur = 81; return;
             }
             BtnCard ret=ShowNextQuestion(problemCur.ToString());
             SelectHtmlByResid(ret.Tag.ToString(), ret.SetText);
@@ -809,10 +808,10 @@ namespace ThreeExam
             }
             switch (curPT)
             {
-                case 1:
+                case (int)ProblemType.PanDuan:
                     problemCur--;
                     break;
-                case 391:
+                case (int)ProblemType.Choice:
                     if (problemCur % 2 == 0)
                         problemCur--;
                     // On the first single-choice pair, stepping back switches to the true/false
@@ -829,7 +828,7 @@ namespace ThreeExam
                     // 45 goes to 43.
                     problemCur = problemCur - 2;
                     break;
-                case 392:
+                case (int)ProblemType.MultChoice:
                     // Going back from multi-choice lands on the single-choice card, two numbers
                     // before the current position.
                     ex_curIndex2 = problemCur - 2;
@@ -858,7 +857,7 @@ namespace ThreeExam
             }
             switch (curPT)
             {
-                case 1:
+                case (int)ProblemType.PanDuan:
                     // On the last true/false question, the single-choice card opens, resuming at
                     // the next card number.
                     if (problemCur == this.p_QuestionCard.Controls.Count)
@@ -870,7 +869,7 @@ namespace ThreeExam
                     }
                     problemCur++;
                     break;
-                case 391:
+                case (int)ProblemType.Choice:
                     // Rounds up to the second slot of the pair, e.g. 43 becomes 44, then moves on
                     // to the next pair's first slot, 45.
                     int tmp = problemCur % 2 != 0 ? problemCur + 1 : problemCur;
@@ -1114,13 +1113,13 @@ namespace ThreeExam
             string pt = "-1";
             switch (curPT)
             {
-                case 1: 
+                case (int)ProblemType.PanDuan:
                     ex_curIndex1 = problemCur;
                     break;
-                case 391:
+                case (int)ProblemType.Choice:
                        ex_curIndex2 = problemCur;
                     break;
-                case 392:
+                case (int)ProblemType.MultChoice:
                     ex_curIndex3 = problemCur;
                     break;
             }            

@@ -43,7 +43,6 @@ namespace ThreeExam
         /// </summary>
         private int curPT = 1;//题型       
         private string ExamNumber = "";
-        private bool retB = false;
         Timer t = new Timer();
         /// <summary>
         /// Parameterless form: Practice is false, so the practice toolbar gb_TEMP_Save is hidden
@@ -184,7 +183,7 @@ namespace ThreeExam
                         // question gets.
                         userModel = new TiMuInfo(1);
                         userModel.ResID = row["Id"].ToString();
-                        userModel.ProblemTypeId = Convert.ToInt32(row["ProblemTypeId"].ToString());
+                        userModel.ProblemTypeId = problemType;
                         testModel = new TiMuInfo(1);
                         testModel.ResID = row["Id"].ToString();
                         // Strips the words true/false and the separators ',' and '|' from the
@@ -196,7 +195,7 @@ namespace ThreeExam
                     case (int)ProblemType.Choice:
                         userModel = new TiMuInfo(2);
                         userModel.ResID = row["Id"].ToString();
-                        userModel.ProblemTypeId = Convert.ToInt32(row["ProblemTypeId"].ToString());
+                        userModel.ProblemTypeId = problemType;
                         testModel = new TiMuInfo(2);
                         testModel.ResID = row["Id"].ToString();
                         tmp1 = row["Answers"].ToString().Replace("true", "").Replace("false", "").Replace("|", "");
@@ -212,7 +211,7 @@ namespace ThreeExam
                     case (int)ProblemType.MultChoice:
                         userModel = new TiMuInfo(20);
                         userModel.ResID = row["Id"].ToString();
-                        userModel.ProblemTypeId = Convert.ToInt32(row["ProblemTypeId"].ToString());
+                        userModel.ProblemTypeId = problemType;
                         testModel = new TiMuInfo(20);
                         testModel.ResID = row["Id"].ToString();
                         tmp1 = row["Answers"].ToString().Replace("true", "").Replace("false", "").Replace("|", "");
@@ -282,11 +281,11 @@ namespace ThreeExam
                         Button.SetText = (i + 1).ToString();
                         // Tag carries the ResID to load on click. Name is "ResID_slot", and the
                         // slot is read back as an index into isAnswered and pos.
-                        Button.Tag = modelTmp[i].ResID.ToString();
+                        Button.Tag = modelTmp[i].ResID;
                         Button.btnClick += new EventHandler(ExamButton_Click);
                         Button.IsAnswered = modelTmp[i].isAnswered[0];
                         this.p_QuestionCard.Controls.Add(Button);
-                        Button.Name = modelTmp[i].ResID.ToString() + "_0";
+                        Button.Name = modelTmp[i].ResID + "_0";
                         k = k + 36;
                     }
                     problemCur = ex_curIndex1;
@@ -310,8 +309,8 @@ namespace ThreeExam
                         Button.Location = new Point(k, q);
                         Button.SetText = (xh + i + 1).ToString();
                         Button.btnClick += new EventHandler(ExamButton_Click);
-                        Button.Tag = modelTmp[i / 2].ResID.ToString();
-                        Button.Name = modelTmp[i / 2].ResID.ToString() + "_" + (i % 2).ToString();
+                        Button.Tag = modelTmp[i / 2].ResID;
+                        Button.Name = modelTmp[i / 2].ResID + "_" + (i % 2).ToString();
                         Button.IsAnswered = modelTmp[i / 2].isAnswered[i % 2];
                         this.p_QuestionCard.Controls.Add(Button);
                         k = k + 36;
@@ -336,8 +335,8 @@ namespace ThreeExam
                         Button = new BtnCard();
                         Button.Location = new Point(k, q);
                         Button.SetText = (xh + i + 1).ToString();
-                        Button.Tag = modelTmp[i / 20].ResID.ToString();
-                        Button.Name = modelTmp[i / 20].ResID.ToString() + "_" + (i % 20).ToString();
+                        Button.Tag = modelTmp[i / 20].ResID;
+                        Button.Name = modelTmp[i / 20].ResID + "_" + (i % 20).ToString();
                         Button.IsAnswered = modelTmp[i / 20].isAnswered[i % 20];
                         Button.btnClick += new EventHandler(ExamButton_Click);
                         this.p_QuestionCard.Controls.Add(Button);
@@ -488,10 +487,10 @@ namespace ThreeExam
         {
             foreach (BtnCard button in p_QuestionCard.Controls)
             {
-                if ((button as BtnCard).SetText == num)
+                if (button.SetText == num)
                 {
-                    (button as BtnCard).BottomColor = Color.Blue;
-                    (button as BtnCard).IsAnswered = true;
+                    button.BottomColor = Color.Blue;
+                    button.IsAnswered = true;
                     break;
                 }
             }
@@ -510,9 +509,7 @@ namespace ThreeExam
                 }
             }
             BtnCard btn = sender as BtnCard;
-            string num;
-            num = btn.SetText;
-            problemCur = Convert.ToInt32(num);
+            problemCur = Convert.ToInt32(btn.SetText);
             switch (curPT)
             {
                 // Single-choice pairs always open on the odd (first) number, e.g. clicking 44
@@ -634,8 +631,8 @@ namespace ThreeExam
             int answerPosX = Convert.ToInt32(arrIds[1]);
             TiMuInfo userModel = Common.UserAnswer.Find(m => m.ResID == arrIds[0]);
             userModel.Answers[answerPosX] = element;
-            isClicked = string.IsNullOrEmpty(element) ? false : true;
-            userModel.isAnswered[Convert.ToInt32(arrIds[1])] = isClicked;
+            isClicked = !string.IsNullOrEmpty(element);
+            userModel.isAnswered[answerPosX] = isClicked;
             // With a null EventArgs only the model is updated. The card and page icons are left as
             // they are.
             if (e == null)//这里说明刚一进来是第一次加载后的选项卡无须改变选项卡上的信息
@@ -734,7 +731,6 @@ namespace ThreeExam
         /// </summary>
         private void AddPic_Click(object sender, HtmlElementEventArgs e)
         {
-            HtmlDocument doc = wb.Document;
             HtmlElement element = (HtmlElement)sender;
             string html1 = element.OuterHtml;
             string strPto = html1.Substring(html1.IndexOf("value=\"") + "value=\"".Length);
@@ -744,7 +740,7 @@ namespace ThreeExam
             userModel.Answers[0] = strPto;
             userModel.isAnswered[0] = true;
             btn.IsAnswered = true;
-            string[] arrIds = (element.GetAttribute("value").ToString()).Split(new char[] { '_' });
+            string[] arrIds = element.GetAttribute("value").Split(new char[] { '_' });
             // The state span is looked up by the first '_' part of the input's value (the option)
             // plus "_a", the suffix of the option marks.
             HtmlElement eleTemp = this.wb.Document.GetElementById("spanCheckState_" + arrIds[0] + "_a");
@@ -818,10 +814,8 @@ namespace ThreeExam
                     // card. ex_curIndex1 is set so that card opens on its last question.
                     if (problemCur.ToString() == ((BtnCard)p_QuestionCard.Controls[0]).SetText)
                     {
-                        Control[] gb_questionques;
-                        gb_questionques = gb_question.Controls.Find("gbQtPanDuanTi", false);
                         ex_curIndex1 = problemCur - 1;
-                        ques_Click(gb_questionques[0], null);
+                        ques_Click(gbQtPanDuanTi, null);
                         return;
                     }
                     // Single-choice questions take two card numbers, so one step back is 2, e.g.
@@ -833,9 +827,7 @@ namespace ThreeExam
                     // before the current position.
                     ex_curIndex2 = problemCur - 2;
                     problemCur = 81;
-                    Control[] gb_questionques1;
-                    gb_questionques1 = gb_question.Controls.Find("gbQtXuanZeTi", false);
-                    ques_Click(gb_questionques1[0], null);
+                    ques_Click(gbQtXuanZeTi, null);
                     return;
             }
             BtnCard btn = ShowNextQuestion(problemCur.ToString());
@@ -862,9 +854,8 @@ namespace ThreeExam
                     // the next card number.
                     if (problemCur == this.p_QuestionCard.Controls.Count)
                     {
-                        Control[] gb_questionques = gb_question.Controls.Find("gbQtXuanZeTi", false);
                         ex_curIndex2 = problemCur + 1;
-                        ques_Click(gb_questionques[0], null);
+                        ques_Click(gbQtXuanZeTi, null);
                         return;
                     }
                     problemCur++;
@@ -877,8 +868,7 @@ namespace ThreeExam
                     // buttons. At that point the multi-choice card opens.
                     if (tmp == this.p_QuestionCard.Controls.Count + 40)
                     {
-                        Control[] gb_questionques = gb_question.Controls.Find("gbQtDuoXuanTi", false);
-                        ques_Click(gb_questionques[0], null);
+                        ques_Click(gbQtDuoXuanTi, null);
                     }
                     problemCur = tmp + 1;
                     break;
@@ -1057,14 +1047,12 @@ namespace ThreeExam
         {
             BtnCard btn=ShowNextQuestion(problemCur.ToString());
             new BijiFrame(btn.Tag.ToString()).ShowDialog();
-            return;
         }
 
         private void pic_ProblemSyn_Click(object sender, EventArgs e)
         {
             BtnCard btn = ShowNextQuestion(problemCur.ToString());
             new ProblemSyn(btn.Tag.ToString(), Common.CurrentCourse.Sign).ShowDialog();
-            return;
         }
         #region pictureBox hover事件
         private void ExamingBottomToolbar_StarRecord_Click(object sender, EventArgs e)
@@ -1104,7 +1092,7 @@ namespace ThreeExam
         {
             foreach (object tButton in gb_question.Controls)
             {
-                if ((tButton as Control) is Label)
+                if (tButton is Label)
                 {
                     (tButton as Label).BackColor = SystemColors.ControlDark;
                 }

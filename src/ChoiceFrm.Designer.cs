@@ -329,8 +329,8 @@ namespace ThreeExam
             this.pbDisplaySwitchPic.TabIndex = 6;
             this.pbDisplaySwitchPic.TabStop = false;
             this.pbDisplaySwitchPic.Click += new System.EventHandler(this.pbViewResult_Click);
-            this.pbDisplaySwitchPic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.diaplaySwitchPic_MouseDown);
-            this.pbDisplaySwitchPic.MouseUp += new System.Windows.Forms.MouseEventHandler(this.diaplaySwitchPic_MouseUp);
+            this.pbDisplaySwitchPic.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbDisplaySwitchPic_MouseDown);
+            this.pbDisplaySwitchPic.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbDisplaySwitchPic_MouseUp);
             // 
             // lab_TimeControl
             // 

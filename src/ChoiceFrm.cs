@@ -46,7 +46,7 @@ namespace ThreeExam
         Timer t = new Timer();
         /// <summary>
         /// Parameterless form: Practice is false, so the practice toolbar gb_TEMP_Save is hidden
-        /// and aaa_Tick drives the countdown. Common.TestTimeleft is not set here and keeps
+        /// and t_Tick drives the countdown. Common.TestTimeleft is not set here and keeps
         /// whatever value it already held.
         /// </summary>
         public ChoiceFrm()
@@ -54,7 +54,7 @@ namespace ThreeExam
             InitializeComponent();
             // One tick per second; each tick removes one second from Common.TestTimeleft.
             t.Interval = 1000;
-            t.Tick += new EventHandler(aaa_Tick);
+            t.Tick += new EventHandler(t_Tick);
             Common.Practice = false;
             isCloseFrm = StateOfFormClose.None;
             if (!Common.Practice)
@@ -72,7 +72,7 @@ namespace ThreeExam
         {
             InitializeComponent();
             t.Interval = 1000;
-            t.Tick += new EventHandler(aaa_readSecond);
+            t.Tick += new EventHandler(t_ReadSecond);
             Common.CurrentCourse.Sign = Sign;
             try
             {
@@ -604,7 +604,7 @@ namespace ThreeExam
             {
                 if (node.Name.Contains("YI_"))
                 {
-                    node.Click += new HtmlElementEventHandler(StartJieXi);
+                    node.Click += new HtmlElementEventHandler(MarkStyle_Click);
                 }
             }
             // A freshly written page starts with the notes bar in the state the 0 branch of
@@ -679,7 +679,7 @@ namespace ThreeExam
         /// Switches a slot between checkbox-style and radio-style icons and stores the choice in
         /// pos: 1 for radio, 0 for checkbox. The element value is read as "x_ResID_slot".
         /// </summary>
-        private void StartJieXi(object sender, HtmlElementEventArgs e)
+        private void MarkStyle_Click(object sender, HtmlElementEventArgs e)
         {
             HtmlElement element = (HtmlElement)sender;
             string html1 = element.OuterHtml;
@@ -1073,12 +1073,12 @@ namespace ThreeExam
             process.StartInfo = startInfo;
             process.Start();
         }
-        private void diaplaySwitchPic_MouseDown(object sender, MouseEventArgs e)
+        private void pbDisplaySwitchPic_MouseDown(object sender, MouseEventArgs e)
         {
             pbDisplaySwitchPic.Image = Properties.Resources.ToSystemSet();
         }
 
-        private void diaplaySwitchPic_MouseUp(object sender, MouseEventArgs e)
+        private void pbDisplaySwitchPic_MouseUp(object sender, MouseEventArgs e)
         {
             pbDisplaySwitchPic.Image = Properties.Resources.ToDataTable();
         }
@@ -1133,7 +1133,7 @@ namespace ThreeExam
         /// Countdown for the parameterless form. It shows minutes and seconds, e.g. 90 shows as
         /// 1分30秒.
         /// </summary>
-        private void aaa_Tick(object sender, EventArgs e)
+        private void t_Tick(object sender, EventArgs e)
         {
             Common.TestTimeleft--;
             lab_TimeControl.Text = string.Format("{0}分{1}秒", Common.TestTimeleft / 60, Common.TestTimeleft % 60);
@@ -1153,9 +1153,9 @@ namespace ThreeExam
 
         #region 读秒
         /// <summary>
-        /// Same countdown as aaa_Tick; the two constructors each bind one of them.
+        /// Same countdown as t_Tick; the two constructors each bind one of them.
         /// </summary>
-        void aaa_readSecond(object sender, EventArgs e)
+        void t_ReadSecond(object sender, EventArgs e)
         {
             Common.TestTimeleft--;
             lab_TimeControl.Text = string.Format("{0}分{1}秒", Common.TestTimeleft / 60, Common.TestTimeleft % 60);

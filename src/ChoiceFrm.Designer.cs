@@ -30,7 +30,7 @@ namespace ThreeExam
             this.gb_TEMP_Save = new System.Windows.Forms.Panel();
             this.pic_ProblemSyn = new System.Windows.Forms.PictureBox();
             this.PbXieTi = new System.Windows.Forms.PictureBox();
-            this.pbRemove = new System.Windows.Forms.PictureBox();
+            this.pbNote = new System.Windows.Forms.PictureBox();
             this.pbNext = new System.Windows.Forms.PictureBox();
             this.pbPrev = new System.Windows.Forms.PictureBox();
             this.pTop = new System.Windows.Forms.Panel();
@@ -56,7 +56,7 @@ namespace ThreeExam
             this.gb_TEMP_Save.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_ProblemSyn)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbXieTi)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pbRemove)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbNote)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbNext)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrev)).BeginInit();
             this.pTop.SuspendLayout();
@@ -196,7 +196,7 @@ namespace ThreeExam
             // 
             this.gb_TEMP_Save.Controls.Add(this.pic_ProblemSyn);
             this.gb_TEMP_Save.Controls.Add(this.PbXieTi);
-            this.gb_TEMP_Save.Controls.Add(this.pbRemove);
+            this.gb_TEMP_Save.Controls.Add(this.pbNote);
             this.gb_TEMP_Save.Location = new System.Drawing.Point(12, 53);
             this.gb_TEMP_Save.Name = "gb_TEMP_Save";
             this.gb_TEMP_Save.Size = new System.Drawing.Size(225, 39);
@@ -228,19 +228,19 @@ namespace ThreeExam
             this.PbXieTi.Tag = "0";
             this.PbXieTi.Click += new System.EventHandler(this.pbXieTi_Click);
             // 
-            // pbRemove
+            // pbNote
             // 
-            this.pbRemove.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.pbRemove.Image = ThreeExam.Properties.Resources.button_4_normal();
-            this.pbRemove.Location = new System.Drawing.Point(78, 5);
-            this.pbRemove.Name = "pbRemove";
-            this.pbRemove.Size = new System.Drawing.Size(70, 30);
-            this.pbRemove.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pbRemove.TabIndex = 2;
-            this.pbRemove.TabStop = false;
-            this.pbRemove.Tag = "0";
-            this.pbRemove.Visible = false;
-            this.pbRemove.Click += new System.EventHandler(this.pbNote_Click);
+            this.pbNote.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pbNote.Image = ThreeExam.Properties.Resources.button_4_normal();
+            this.pbNote.Location = new System.Drawing.Point(78, 5);
+            this.pbNote.Name = "pbNote";
+            this.pbNote.Size = new System.Drawing.Size(70, 30);
+            this.pbNote.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.pbNote.TabIndex = 2;
+            this.pbNote.TabStop = false;
+            this.pbNote.Tag = "0";
+            this.pbNote.Visible = false;
+            this.pbNote.Click += new System.EventHandler(this.pbNote_Click);
             // 
             // pbNext
             // 
@@ -452,7 +452,7 @@ namespace ThreeExam
             this.gb_TEMP_Save.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_ProblemSyn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbXieTi)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pbRemove)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbNote)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbNext)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrev)).EndInit();
             this.pTop.ResumeLayout(false);
@@ -492,7 +492,7 @@ namespace ThreeExam
         private System.Windows.Forms.PictureBox PbXieTi;
         private System.Windows.Forms.Panel gb_TEMP_Save;
         private System.Windows.Forms.PictureBox pic_ProblemSyn;
-        private System.Windows.Forms.PictureBox pbRemove;
+        private System.Windows.Forms.PictureBox pbNote;
         private System.Windows.Forms.PictureBox pbSeparator;
         private System.Windows.Forms.Label gbQtDuoXuanTi;
         private System.Windows.Forms.Label gbQtXuanZeTi;

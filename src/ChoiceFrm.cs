@@ -88,7 +88,7 @@ namespace ThreeExam
             catch
             {
                 // A non-numeric terminal part makes int.Parse throw; -1 then marks "no terminal",
-                // which is what ChoiceFrm_Load checks before showing pbRemove.
+                // which is what ChoiceFrm_Load checks before showing pbNote.
                 Common.iTerminal = -1;
             }
             Common.CurrentCourse.IsActive = IsActived;
@@ -130,7 +130,7 @@ namespace ThreeExam
             t.Start();
             if (Common.iTerminal == -1)
             {
-                pbRemove.Visible = Common.Practice;
+                pbNote.Visible = Common.Practice;
             }
             // Installed here and removed in ChoiceFrm_FormClosed; the two calls are meant to stay
             // paired.

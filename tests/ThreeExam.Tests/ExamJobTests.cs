@@ -33,7 +33,7 @@ namespace ThreeExam.Tests
             {
                 ChoiceFrm frm = Open("btnPractice");
                 Assert.True(Find<Panel>(frm, "gb_TEMP_Save").Visible);
-                Assert.True(Find<PictureBox>(frm, "pbRemove").Visible);
+                Assert.True(Find<PictureBox>(frm, "pbNote").Visible);
                 Assert.Equal(45 * 60, Common.TestTimeleft);
                 Pump(() => Common.TestTimeleft < 45 * 60);
                 Assert.Equal(string.Format("{0}分{1}秒", Common.TestTimeleft / 60, Common.TestTimeleft % 60), Find<Label>(frm, "lab_TimeControl").Text);
@@ -186,10 +186,10 @@ namespace ThreeExam.Tests
                 ChoiceFrm frm = Open("btnPractice");
                 Element(frm, "input", "value", "√").RaiseEvent("onclick");
                 Answer(f => f is BijiFrame, f => { Find<TextBox>(f, "txtNote").Text = "remember"; Click(Find<Button>(f, "btnSave")); });
-                Click(Find<PictureBox>(frm, "pbRemove"));
+                Click(Find<PictureBox>(frm, "pbNote"));
                 string text = null;
                 Answer(f => f is BijiFrame, f => { text = Find<TextBox>(f, "txtNote").Text; f.Close(); });
-                Click(Find<PictureBox>(frm, "pbRemove"));
+                Click(Find<PictureBox>(frm, "pbNote"));
                 Assert.Equal("remember", text);
                 Answer(f => f is ProblemSyn, f => { text = Find<TextBox>(f, "txtSyn").Text; f.Close(); });
                 Click(Find<PictureBox>(frm, "pic_ProblemSyn"));
